@@ -42,6 +42,7 @@ namespace Qmigration
             this.lblUserID = new System.Windows.Forms.Label();
             this.txtDataSource01 = new System.Windows.Forms.TextBox();
             this.txtDataBase01 = new System.Windows.Forms.TextBox();
+            this.btnFBD = new System.Windows.Forms.Button();
             this.txtUserID01 = new System.Windows.Forms.TextBox();
             this.txtPassWord01 = new System.Windows.Forms.TextBox();
             this.cmbCharset01 = new System.Windows.Forms.ComboBox();
@@ -82,6 +83,7 @@ namespace Qmigration
             this.終了ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ヘルプToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.バージョン情報ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.データ送付先ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlSteps = new System.Windows.Forms.Panel();
             this.btnClose = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
@@ -180,9 +182,20 @@ namespace Qmigration
             this.txtDataBase01.Location = new System.Drawing.Point(109, 49);
             this.txtDataBase01.MaxLength = 200;
             this.txtDataBase01.Name = "txtDataBase01";
-            this.txtDataBase01.Size = new System.Drawing.Size(238, 25);
+            this.txtDataBase01.Size = new System.Drawing.Size(200, 25);
             this.txtDataBase01.TabIndex = 2;
             this.txtDataBase01.Text = "C:\\qkan70\\data\\QKAN.FDB";
+            // 
+            // btnFBD
+            // 
+            this.btnFBD.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnFBD.Location = new System.Drawing.Point(312, 48);
+            this.btnFBD.Name = "btnFBD";
+            this.btnFBD.Size = new System.Drawing.Size(35, 27);
+            this.btnFBD.TabIndex = 6;
+            this.btnFBD.Text = "...";
+            this.btnFBD.UseVisualStyleBackColor = true;
+            this.btnFBD.Click += new System.EventHandler(this.btnFBD_Click);
             // 
             // txtUserID01
             // 
@@ -229,6 +242,7 @@ namespace Qmigration
             this.groupBox1.Controls.Add(this.lblDataBase);
             this.groupBox1.Controls.Add(this.lblUserID);
             this.groupBox1.Controls.Add(this.txtDataBase01);
+            this.groupBox1.Controls.Add(this.btnFBD);
             this.groupBox1.Controls.Add(this.lblPassWord);
             this.groupBox1.Controls.Add(this.lblCharset);
             this.groupBox1.Controls.Add(this.lblDataSource);
@@ -638,7 +652,8 @@ namespace Qmigration
             // ヘルプToolStripMenuItem
             // 
             this.ヘルプToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.バージョン情報ToolStripMenuItem});
+            this.バージョン情報ToolStripMenuItem,
+            this.データ送付先ToolStripMenuItem});
             this.ヘルプToolStripMenuItem.Name = "ヘルプToolStripMenuItem";
             this.ヘルプToolStripMenuItem.Size = new System.Drawing.Size(56, 22);
             this.ヘルプToolStripMenuItem.Text = "ヘルプ";
@@ -649,6 +664,13 @@ namespace Qmigration
             this.バージョン情報ToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
             this.バージョン情報ToolStripMenuItem.Text = "バージョン情報";
             this.バージョン情報ToolStripMenuItem.Click += new System.EventHandler(this.バージョン情報ToolStripMenuItem_Click);
+            // 
+            // データ送付先ToolStripMenuItem
+            // 
+            this.データ送付先ToolStripMenuItem.Name = "データ送付先ToolStripMenuItem";
+            this.データ送付先ToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.データ送付先ToolStripMenuItem.Text = "データ送付先";
+            this.データ送付先ToolStripMenuItem.Click += new System.EventHandler(this.データ送付先ToolStripMenuItem_Click);
             // 
             // pnlSteps
             // 
@@ -729,6 +751,7 @@ namespace Qmigration
         private System.Windows.Forms.Label lblUserID;
         private System.Windows.Forms.TextBox txtDataSource01;
         private System.Windows.Forms.TextBox txtDataBase01;
+        private System.Windows.Forms.Button btnFBD;
         private System.Windows.Forms.TextBox txtUserID01;
         private System.Windows.Forms.TextBox txtPassWord01;
         private System.Windows.Forms.ComboBox cmbCharset01;
@@ -761,6 +784,7 @@ namespace Qmigration
         private System.Windows.Forms.ToolStripMenuItem 終了ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ヘルプToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem バージョン情報ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem データ送付先ToolStripMenuItem;
         private System.Windows.Forms.Panel pnlSteps;
         private System.Windows.Forms.Button btnAllClear;
         private System.Windows.Forms.Button btnOutDirOpen;
