@@ -110,7 +110,7 @@ namespace Qmigration.Tests
                     TextBox txtOutDir = TestApp.Get<TextBox>(form, "txtOutDir");
                     Assert.StartsWith("エラー", Assert.Single(TestApp.Answering(DialogResult.OK, () => open.PerformClick())));
 
-                    // the folder dialog answers with the folder that the user picks
+                    // Mono's folder dialog: its FolderBrowserDialog (field owner) is given the folder that the user picks, then OK
                     TestApp.Answering(dialog =>
                     {
                         ((FolderBrowserDialog)dialog.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).SelectedPath = outDir;
