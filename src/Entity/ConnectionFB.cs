@@ -63,14 +63,23 @@ namespace Qmigration.Entity
 
             try
             {
-                FbCommand Cmd = new FbCommand(strSql, connection);
-                FbDataAdapter da = new FbDataAdapter(Cmd);
+                using (FbCommand Cmd = new FbCommand(strSql, connection))
+                using (FbDataAdapter da = new FbDataAdapter(Cmd))
+                {
+                    if (dicParm != null)
+                    {
+                        foreach (KeyValuePair<string, string> parm in dicParm)
+                        {
+                            Cmd.Parameters.AddWithValue(parm.Key, parm.Value);
+                        }
+                    }
 
-                // データベースからデータを取得してDataTableに格納
-                DataTable dt = new DataTable();
-                da.Fill(dt);
+                    // データベースからデータを取得してDataTableに格納
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
 
-                return dt;
+                    return dt;
+                }
             }
             catch (System.Exception)
             {

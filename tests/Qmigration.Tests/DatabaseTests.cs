@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,6 +36,8 @@ namespace Qmigration.Tests
                 Assert.True(TestApp.Get<PictureBox>(form, "picBox_ON").Visible);
                 Assert.True(TestApp.Get<GroupBox>(form, "grpStep3").Enabled);
                 Assert.False(TestApp.Get<GroupBox>(form, "grpStep4").Enabled);
+                Assert.Equal("佐藤 \"花子\"", connection.ExecuteQuery("SELECT PATIENT_NAME FROM PATIENT WHERE PATIENT_ID = @id",
+                    new Dictionary<string, string> { { "@id", "2" } }).Rows.Cast<DataRow>().Single()[0]);
 
                 button.PerformClick();
                 Assert.False(connection.IsActive());
