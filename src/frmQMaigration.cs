@@ -257,7 +257,12 @@ namespace Qmigration
 
                     //CSVを書き出します。
                     //CSVを書き出し
-                    getDataToOutCsvMain(dirpath);
+                    if (!getDataToOutCsvMain(dirpath))
+                    {
+                        dispLogList("CSVファイルの書き出しに失敗しました。" + dirpath);
+                        MessageBox.Show("CSVファイルの書き出しに失敗しました。処理を中止します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return;
+                    }
                     dispLogList("CSVファイルを書き出しました。" + dirpath);
                     MyLogger.Info("0001：-----------------------------------------------------------");
 
@@ -347,7 +352,7 @@ namespace Qmigration
                     }
                     else
                     {
-                        btnCon01.Text = "切断する";
+                        btnCon01.Text = "給管鳥へ接続";
                         lblCon01.Text = string.Empty;
                     }
                 }
@@ -469,7 +474,11 @@ namespace Qmigration
             string tempDir = Path.GetDirectoryName(zipFileName);
             string tempDirName = Path.GetFileNameWithoutExtension(zipFileName);
             tempDir = Path.Combine(tempDir, tempDirName);
-            ZipManager.UnZip(zipFileName, tempDir);
+            if (!ZipManager.UnZip(zipFileName, tempDir))
+            {
+                MessageBox.Show("'" + zipFileName + "'を展開できませんでした。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
 
             //パスキーファイル存在確認
             string keyFile = Path.Combine(tempDir, "commom.pass");
@@ -501,7 +510,11 @@ namespace Qmigration
 
             //復号化したファイルを解凍します
             string outCsvDir = Path.Combine(tempDir, "csv");
-            ZipManager.UnZip(outDecpt, outCsvDir);
+            if (!ZipManager.UnZip(outDecpt, outCsvDir))
+            {
+                MessageBox.Show("qkandata.zipを解凍できませんでした", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
             MessageBox.Show("解凍しました");
         }
 
@@ -838,7 +851,7 @@ namespace Qmigration
                 }
                 else
                 {
-                    btnCon01.Text = "切断する";
+                    btnCon01.Text = "給管鳥へ接続";
                     lblCon01.Text = string.Empty;
                     msg = "給管鳥への接続を切断しました。";
                     picBox("OFF");
@@ -983,7 +996,8 @@ namespace Qmigration
         /// <summary>
         /// FDBからCSVに書き出します。
         /// </summary>
-        private void getDataToOutCsvMain(string dirPath)
+        /// <returns>すべてのテーブルを書き出したときtrue</returns>
+        private bool getDataToOutCsvMain(string dirPath)
         {
             MyLogger.Info("[getDataToOutCsvMain START]");
 
@@ -1013,6 +1027,10 @@ namespace Qmigration
 
                 //データを抽出しCSV書き出しを行います。
                 result = getDataToOutCsvSub(tblname, clmnames, dirPath, ref dtReport, version);
+                if (!result)
+                {
+                    return false;
+                }
 
                 progressBar1.Value = i;
                 progressBar1.Update();
@@ -1021,6 +1039,7 @@ namespace Qmigration
             CsvExport.ConvertDataTableToCsv(dtReport, dirPath, "REPORT", true, version);
 
             MyLogger.Info("[getDataToOutCsvMain END]");
+            return true;
         }
 
         /// <summary>
@@ -1220,22 +1239,29 @@ namespace Qmigration
             ICryptoTransform encryptor = aes.CreateEncryptor();
 
             FileStream outFile = new FileStream(outfilepath, FileMode.Create, FileAccess.Write);
-            outFile.Write(iv, 0, aes.BlockSize / 8);
-            CryptoStream enc = new CryptoStream(outFile, encryptor, CryptoStreamMode.Write);
-
-            FileStream inFile = new FileStream(filepath, FileMode.Open, FileAccess.Read);
-            byte[] buffer = new byte[1024];
-            int readSize;
-            while ((readSize = inFile.Read(buffer, 0, buffer.Length)) > 0)
+            FileStream inFile = null;
+            try
             {
-                enc.Write(buffer, 0, readSize);
-            }
+                outFile.Write(iv, 0, aes.BlockSize / 8);
+                CryptoStream enc = new CryptoStream(outFile, encryptor, CryptoStreamMode.Write);
 
-            //終了処理
-            inFile.Close();
-            enc.Close();
-            encryptor.Dispose();
-            outFile.Close();
+                inFile = new FileStream(filepath, FileMode.Open, FileAccess.Read);
+                byte[] buffer = new byte[1024];
+                int readSize;
+                while ((readSize = inFile.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    enc.Write(buffer, 0, readSize);
+                }
+
+                enc.Close();
+            }
+            finally
+            {
+                //終了処理
+                if (inFile != null) inFile.Close();
+                encryptor.Dispose();
+                outFile.Close();
+            }
  
         }
 
@@ -1281,9 +1307,15 @@ namespace Qmigration
 
             //終了処理
             inFile.Close();
-            dec.Close();
-            decryptor.Dispose();
-            outFile.Close();
+            try
+            {
+                dec.Close();
+            }
+            finally
+            {
+                decryptor.Dispose();
+                outFile.Close();
+            }
 
         }
 

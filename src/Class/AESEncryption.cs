@@ -15,6 +15,8 @@ namespace Qmigration.Class
         /// <param name="password">パスワードの文字列</param>
         public static bool Encrypt(string filepath, string outfilepath, string password)
         {
+            FileStream outfs = null;
+            FileStream infs = null;
             try
             {
                 //AES暗号化サービスプロバイダオブジェクトを作成
@@ -55,14 +57,14 @@ namespace Qmigration.Class
                 //対称暗号化オブジェクトの作成
                 ICryptoTransform encryptor = aes.CreateEncryptor();
 
-                FileStream outfs = new FileStream(outfilepath, FileMode.Create, FileAccess.Write);
+                outfs = new FileStream(outfilepath, FileMode.Create, FileAccess.Write);
                 // あらかじめIVを書き出しておく
                 outfs.Write(iv, 0, 16);
 
                 CryptoStream cs = new CryptoStream(outfs, encryptor, CryptoStreamMode.Write);
 
                 //元ファイルを開く
-                FileStream infs = new FileStream(filepath, FileMode.Open, FileAccess.Read);
+                infs = new FileStream(filepath, FileMode.Open, FileAccess.Read);
                 byte[] tmpContent = new byte[1024];
                 int rsize;
                 while ((rsize = infs.Read(tmpContent, 0, tmpContent.Length)) > 0)
@@ -79,6 +81,8 @@ namespace Qmigration.Class
             }
             catch (System.Exception)
             {
+                if (infs != null) infs.Close();
+                if (outfs != null) outfs.Close();
                 return false;
             }
         }
@@ -146,10 +150,15 @@ namespace Qmigration.Class
             }
 
             infs.Close();
-            cs.Close();
-            decryptor.Dispose();
-
-            outfs.Close();
+            try
+            {
+                cs.Close();
+            }
+            finally
+            {
+                decryptor.Dispose();
+                outfs.Close();
+            }
             return;
         }
     }

@@ -47,6 +47,10 @@ namespace Qmigration.Class
             System.Console.WriteLine(encryptString);
 
             string rsaPrivateKeyString = readFileText(pvtPath);
+            if (string.IsNullOrEmpty(encryptString) || string.IsNullOrEmpty(rsaPrivateKeyString))
+            {
+                return string.Empty;
+            }
 
             RSACryptoServiceProvider rsaCryptoServiceProvider = new RSACryptoServiceProvider();
             rsaCryptoServiceProvider.FromXmlString(rsaPrivateKeyString);

@@ -29,7 +29,7 @@ namespace Qmigration.Class
             }
         }
 
-        public static void UnZip(string zipPath, string unzipDirPath)
+        public static bool UnZip(string zipPath, string unzipDirPath)
         {
             try
             {
@@ -41,9 +41,12 @@ namespace Qmigration.Class
                     zip2.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
                     zip2.ExtractAll(unzipDirPath);
                 }
+
+                return true;
             }
             catch (System.Exception)
             {
+                return false;
             }
         }
     }

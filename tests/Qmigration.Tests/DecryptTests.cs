@@ -74,11 +74,19 @@ namespace Qmigration.Tests
             string noKey = MakePackage("nokey", Const.AES_QKANDATA);
             string noData = MakePackage("nodata", Const.TXT_COMMOMKEY);
             string good = MakePackage("otherkey", Const.AES_QKANDATA, Const.TXT_COMMOMKEY);
+            // a package whose data decrypts to a file that is not a ZIP
+            string notZip = Path.Combine(work, "notzip");
+            Directory.CreateDirectory(notZip);
+            File.WriteAllText(Path.Combine(work, "notzip.txt"), "PATIENT_ID,PATIENT_NAME");
+            AESEncryption.Encrypt(Path.Combine(work, "notzip.txt"), Path.Combine(notZip, Const.AES_QKANDATA), "k3y-0f-sixteen!!");
+            RSAEncryption.Encrypt("k3y-0f-sixteen!!", Path.Combine(notZip, Const.TXT_COMMOMKEY));
+            ZipManager.ZipSave(notZip, notZip + ".zip");
             using (frmQMaigration form = app.Start())
             {
                 Assert.StartsWith("エラー", Assert.Single(TestApp.Answering(DialogResult.OK, () => Decrypt(form, Path.Combine(work, "none.zip")))));
                 Assert.StartsWith("エラー", Assert.Single(TestApp.Answering(DialogResult.OK, () => Decrypt(form, noKey))));
                 Assert.Single(TestApp.Answering(DialogResult.OK, () => Decrypt(form, noData)));
+                Assert.StartsWith("エラー", Assert.Single(TestApp.Answering(DialogResult.OK, () => Decrypt(form, notZip + ".zip"))));
 
                 using (RSACryptoServiceProvider other = new RSACryptoServiceProvider(2048))
                 {
