@@ -196,7 +196,7 @@ namespace Qmigration
                 }
 
                 // マウスポインタを待機に
-                Cursor.Current = Cursors.WaitCursor; ;
+                Cursor.Current = Cursors.WaitCursor;
 
                 // 給管鳥接続
                 dispLogList("給管鳥へ接続を試みています。");
@@ -282,7 +282,6 @@ namespace Qmigration
                     MyLogger.Info("0060：-----------------------------------------------------------");
 
                     //Logファイル名取得
-                    string logDir = Path.Combine(Directory.GetCurrentDirectory(), "Logs");
                     string logfileName = getLogFile(dirpath);
                     MyLogger.Info("0080：-----------------------------------------------------------");
 
@@ -294,8 +293,7 @@ namespace Qmigration
                     dispLogList("作業フォルダを削除しました。" + dirpath);
 
                     textBox1.Text = destZipName;
-                    FrmMessage dispMessage = new FrmMessage();
-                    dispMessage = new FrmMessage(destZipName);
+                    FrmMessage dispMessage = new FrmMessage(destZipName);
                     dispMessage.ShowDialog(this);
                 }
             }
@@ -442,8 +440,7 @@ namespace Qmigration
         /// <param name="e"></param>
         private void データ送付先ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmMessage dispMessage = new FrmMessage();
-            dispMessage = new FrmMessage("");
+            FrmMessage dispMessage = new FrmMessage("");
             dispMessage.ShowDialog(this);
         }
 
@@ -455,7 +452,6 @@ namespace Qmigration
         private void バージョン情報ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmVersion Version = new FrmVersion();
-            Version = new FrmVersion();
             Version.ShowDialog(this);
         }
 
@@ -464,8 +460,8 @@ namespace Qmigration
             //ファイルの存在チェック
             if (!File.Exists(textBox1.Text))
             {
-                DialogResult result0 = MessageBox.Show("'" + textBox1.Text + "'は存在しません。",
-                                                  "エラー", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("'" + textBox1.Text + "'は存在しません。",
+                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 return;
             }
 
@@ -484,8 +480,8 @@ namespace Qmigration
             string keyFile = Path.Combine(tempDir, "commom.pass");
             if (!File.Exists(keyFile))
             {
-                DialogResult result1 = MessageBox.Show("commom.passが存在しません",
-                                                  "エラー", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("commom.passが存在しません",
+                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 return;
             }
 
@@ -950,7 +946,6 @@ namespace Qmigration
             XmlSetting.TableGettingList(ref MyExtractionSetting);
             List<Table> templist = MyExtractionSetting.Tablelist;
 
-            string talbeNameList = string.Empty;
             DataTable dt = new DataTable();
 
             dt.Columns.Add("endflg", Type.GetType("System.Boolean"));
