@@ -42,7 +42,7 @@ namespace Qmigration
             this.lblUserID = new System.Windows.Forms.Label();
             this.txtDataSource01 = new System.Windows.Forms.TextBox();
             this.txtDataBase01 = new System.Windows.Forms.TextBox();
-            this.btnFBD = new System.Windows.Forms.Button();
+            this.btnFDB = new System.Windows.Forms.Button();
             this.txtUserID01 = new System.Windows.Forms.TextBox();
             this.txtPassWord01 = new System.Windows.Forms.TextBox();
             this.cmbCharset01 = new System.Windows.Forms.ComboBox();
@@ -186,16 +186,16 @@ namespace Qmigration
             this.txtDataBase01.TabIndex = 2;
             this.txtDataBase01.Text = "C:\\qkan70\\data\\QKAN.FDB";
             // 
-            // btnFBD
+            // btnFDB
             // 
-            this.btnFBD.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnFBD.Location = new System.Drawing.Point(312, 48);
-            this.btnFBD.Name = "btnFBD";
-            this.btnFBD.Size = new System.Drawing.Size(35, 27);
-            this.btnFBD.TabIndex = 6;
-            this.btnFBD.Text = "...";
-            this.btnFBD.UseVisualStyleBackColor = true;
-            this.btnFBD.Click += new System.EventHandler(this.btnFBD_Click);
+            this.btnFDB.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnFDB.Location = new System.Drawing.Point(312, 48);
+            this.btnFDB.Name = "btnFDB";
+            this.btnFDB.Size = new System.Drawing.Size(35, 27);
+            this.btnFDB.TabIndex = 6;
+            this.btnFDB.Text = "...";
+            this.btnFDB.UseVisualStyleBackColor = true;
+            this.btnFDB.Click += new System.EventHandler(this.btnFDB_Click);
             // 
             // txtUserID01
             // 
@@ -242,7 +242,7 @@ namespace Qmigration
             this.groupBox1.Controls.Add(this.lblDataBase);
             this.groupBox1.Controls.Add(this.lblUserID);
             this.groupBox1.Controls.Add(this.txtDataBase01);
-            this.groupBox1.Controls.Add(this.btnFBD);
+            this.groupBox1.Controls.Add(this.btnFDB);
             this.groupBox1.Controls.Add(this.lblPassWord);
             this.groupBox1.Controls.Add(this.lblCharset);
             this.groupBox1.Controls.Add(this.lblDataSource);
@@ -751,7 +751,7 @@ namespace Qmigration
         private System.Windows.Forms.Label lblUserID;
         private System.Windows.Forms.TextBox txtDataSource01;
         private System.Windows.Forms.TextBox txtDataBase01;
-        private System.Windows.Forms.Button btnFBD;
+        private System.Windows.Forms.Button btnFDB;
         private System.Windows.Forms.TextBox txtUserID01;
         private System.Windows.Forms.TextBox txtPassWord01;
         private System.Windows.Forms.ComboBox cmbCharset01;

@@ -117,14 +117,14 @@ namespace Qmigration
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnFBD_Click(object sender, EventArgs e)
+        private void btnFDB_Click(object sender, EventArgs e)
         {
-            MyLogger.Info("[btnFBD_Click START]");
+            MyLogger.Info("[btnFDB_Click START]");
 
             // FDBファイルパス設定
-            setFBDFile();
+            setFDBFile();
 
-            MyLogger.Info("[btnFBD_Click END]");
+            MyLogger.Info("[btnFDB_Click END]");
         }
 
         /// <summary>
@@ -744,7 +744,7 @@ namespace Qmigration
         /// <summary>
         /// FDBファイルを選択
         /// </summary>
-        private void setFBDFile()
+        private void setFDBFile()
         {
             OpenFileDialog ofd = new OpenFileDialog();
 
@@ -1076,18 +1076,18 @@ namespace Qmigration
             string currDir = Path.Combine(Directory.GetCurrentDirectory(), "Logs");
             string[] files = System.IO.Directory.GetFiles(currDir, "*.log", SearchOption.TopDirectoryOnly);
 
-            string fileFrName = string.Empty;
-            DateTime MinAdate = DateTime.MinValue;
+            string latestFileName = string.Empty;
+            DateTime latestWriteTime = DateTime.MinValue;
             foreach (string fName in files)
             {
                 FileInfo fCurrInfo = new FileInfo(fName);
-                if (fCurrInfo.LastWriteTime > MinAdate)
+                if (fCurrInfo.LastWriteTime > latestWriteTime)
                 {
-                    MinAdate = fCurrInfo.LastWriteTime;
-                    fileFrName = fName;
+                    latestWriteTime = fCurrInfo.LastWriteTime;
+                    latestFileName = fName;
                 }
             }
-            return Path.GetFileName(fileFrName);
+            return Path.GetFileName(latestFileName);
         }
 
         #region "FDB固有の処理"

@@ -81,7 +81,7 @@ namespace Qmigration.Tests
                 {
                     foreach (ComboBox box in dialog.Controls.OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) box.Text = fdb;
                     ((Button)dialog.AcceptButton).PerformClick();
-                }, () => TestApp.Get<Button>(form, "btnFBD").PerformClick());
+                }, () => TestApp.Get<Button>(form, "btnFDB").PerformClick());
 
                 Assert.Equal(fdb, TestApp.Get<TextBox>(form, "txtDataBase01").Text);
             }
