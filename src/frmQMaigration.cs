@@ -80,15 +80,15 @@ namespace Qmigration
 
             if (srchResult == 0)
             {
-                setGrpStepActive(1, new[] { 2, 3, 4 });
+                setGrpStepActive(Const.GRP1, new[] { Const.GRP2, Const.GRP3, Const.GRP4 });
             }
             else if (srchResult == 1)
             {
-                setGrpStepActive(2, new[] { 1, 3, 4 });
+                setGrpStepActive(Const.GRP2, new[] { Const.GRP1, Const.GRP3, Const.GRP4 });
             }
             else
             {
-                setGrpStepActive(1, new[] { 2, 3, 4 });
+                setGrpStepActive(Const.GRP1, new[] { Const.GRP2, Const.GRP3, Const.GRP4 });
             }
 
             MyLogger.Info("[frmQMaigration_Shown END]");
@@ -171,7 +171,7 @@ namespace Qmigration
                     dispLogList(string.Format("{0}が選択されました。", cmbQkanDir.Text));
                     enableDBConnectionSetting(false);
                     //データ書き出し実行のstepを有効化
-                    setGrpStepActive(2, new[] { 4 });
+                    setGrpStepActive(Const.GRP2, new[] { Const.GRP4 });
                 }
             }
         }
@@ -378,7 +378,7 @@ namespace Qmigration
                 cmbQkanDir.DroppedDown = true;
 
                 //studを元の状態にします。
-                setGrpStepActive(1, new[] { 3, 4 });
+                setGrpStepActive(Const.GRP1, new[] { Const.GRP3, Const.GRP4 });
             }
         }
 
@@ -566,7 +566,7 @@ namespace Qmigration
             cmbCharset01.DataSource = charSetList;
 
             //ステップ状態初期化
-            setGrpStepActive(1, new[] { 2, 3, 4 });
+            setGrpStepActive(Const.GRP1, new[] { Const.GRP2, Const.GRP3, Const.GRP4 });
 
             //CSV書き出し先の初期化
             txtOutDir.Text = ClsPropetySetting.OutPutDir;
@@ -734,8 +734,8 @@ namespace Qmigration
                 txtOutDir.Text = fbd.SelectedPath;
                 XmlSetting.SaveToXML_OutPutDir(fbd.SelectedPath);
 
-                if (btnCon01.Text.Equals("切断する")) setGrpStepActive(4, new[] { 1 });
-                else setGrpStepActive(2, new[] { 3, 4 });
+                if (btnCon01.Text.Equals("切断する")) setGrpStepActive(Const.GRP4, new[] { Const.GRP1 });
+                else setGrpStepActive(Const.GRP2, new[] { Const.GRP3, Const.GRP4 });
 
                 dispLogList("「" + fbd.SelectedPath + "」を選択しました");
             }
@@ -816,18 +816,18 @@ namespace Qmigration
                     msg = "給管鳥への接続に成功しました。";
                     if (string.IsNullOrEmpty(txtOutDir.Text))
                     {
-                        setGrpStepActive(3, new[] { 1, 4 });
+                        setGrpStepActive(Const.GRP3, new[] { Const.GRP1, Const.GRP4 });
                     }
                     else
                     {
-                        setGrpStepActive(4, new[] { 1 });
+                        setGrpStepActive(Const.GRP4, new[] { Const.GRP1 });
                     }
                     picBox("ON");
                 }
                 else
                 {
                     msg = "給管鳥への接続に失敗しました。";
-                    setGrpStepActive(2, new[] { 3, 4 });
+                    setGrpStepActive(Const.GRP2, new[] { Const.GRP3, Const.GRP4 });
                     picBox("OFF");
                 }
             }
@@ -841,7 +841,7 @@ namespace Qmigration
                     lblCon01.Text = "切断中";
                     lblCon01.ForeColor = Color.Navy;
                     msg = "給管鳥への接続を切断しました。";
-                    setGrpStepActive(1, new[] { 3, 4 });
+                    setGrpStepActive(Const.GRP1, new[] { Const.GRP3, Const.GRP4 });
                     progressBar1.Value = 0;
                     picBox("OFF");
                 }
@@ -890,28 +890,28 @@ namespace Qmigration
             grpStep4.Enabled = true;
 
             //指定のGrpStepだけ色をオレンジにする。
-            if (grpStepNo == 1)
+            if (grpStepNo == Const.GRP1)
             {
                 grpStep1.BackColor = Color.Bisque;
                 grpStep2.BackColor = SystemColors.Control;
                 grpStep3.BackColor = SystemColors.Control;
                 grpStep4.BackColor = SystemColors.Control;
             }
-            if (grpStepNo == 2)
+            if (grpStepNo == Const.GRP2)
             {
                 grpStep1.BackColor = SystemColors.Control;
                 grpStep2.BackColor = Color.Bisque;
                 grpStep3.BackColor = SystemColors.Control;
                 grpStep4.BackColor = SystemColors.Control;
             }
-            if (grpStepNo == 3)
+            if (grpStepNo == Const.GRP3)
             {
                 grpStep1.BackColor = SystemColors.Control;
                 grpStep2.BackColor = SystemColors.Control;
                 grpStep3.BackColor = Color.Bisque;
                 grpStep4.BackColor = SystemColors.Control;
             }
-            if (grpStepNo == 4)
+            if (grpStepNo == Const.GRP4)
             {
                 grpStep1.BackColor = SystemColors.Control;
                 grpStep2.BackColor = SystemColors.Control;
@@ -920,10 +920,10 @@ namespace Qmigration
             }
 
             //指定のGrpStepを無効化
-            if (arrEnableNo.Contains(1)) grpStep1.Enabled = false;
-            if (arrEnableNo.Contains(2)) grpStep2.Enabled = false;
-            if (arrEnableNo.Contains(3)) grpStep3.Enabled = false;
-            if (arrEnableNo.Contains(4)) grpStep4.Enabled = false;
+            if (arrEnableNo.Contains(Const.GRP1)) grpStep1.Enabled = false;
+            if (arrEnableNo.Contains(Const.GRP2)) grpStep2.Enabled = false;
+            if (arrEnableNo.Contains(Const.GRP3)) grpStep3.Enabled = false;
+            if (arrEnableNo.Contains(Const.GRP4)) grpStep4.Enabled = false;
         }
 
         #endregion
