@@ -250,7 +250,7 @@ namespace Qmigration
 
                     //一次ファイル作成
                     string tempDir = Path.GetTempPath();
-                    string tempDirName = "qkan_migration_" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                    string tempDirName = Const.QKAN_PREFIX + DateTime.Now.ToString("yyyyMMddHHmmss");
                     string dirpath = Path.Combine(tempDir, tempDirName);
                     safeCreateDirectory(dirpath);
                     dispLogList("一次ファイルを作成しました。" + dirpath);
@@ -267,7 +267,7 @@ namespace Qmigration
                     MyLogger.Info("0001：-----------------------------------------------------------");
 
                     //ZIPファイルに圧縮を行います。
-                    string zipFileName = Path.Combine(dirpath, "qkancsv.zip");
+                    string zipFileName = Path.Combine(dirpath, Const.ZIP_QKANCSV);
                     var result_zip = ZipManager.ZipSave(dirpath, zipFileName);
                     if (result_zip)
                     {
@@ -339,18 +339,18 @@ namespace Qmigration
                 progressBar1.Value = 0;
 
                 //DB接続情報
-                if (!btnCon01.Text.Equals("給管鳥へ接続"))
+                if (!btnCon01.Text.Equals(Const.CON_START))
                 {
                     if (FBCon != null && FBCon.IsActive())
                     {
                         FBCon.Close();
-                        btnCon01.Text = "給管鳥へ接続";
-                        lblCon01.Text = "切断中";
+                        btnCon01.Text = Const.CON_START;
+                        lblCon01.Text = Const.CON_STATUS_OUT;
                         lblCon01.ForeColor = Color.Navy;
                     }
                     else
                     {
-                        btnCon01.Text = "給管鳥へ接続";
+                        btnCon01.Text = Const.CON_START;
                         lblCon01.Text = string.Empty;
                     }
                 }
@@ -477,7 +477,7 @@ namespace Qmigration
             }
 
             //パスキーファイル存在確認
-            string keyFile = Path.Combine(tempDir, "commom.pass");
+            string keyFile = Path.Combine(tempDir, Const.TXT_COMMOMKEY);
             if (!File.Exists(keyFile))
             {
                 MessageBox.Show("commom.passが存在しません",
@@ -495,13 +495,13 @@ namespace Qmigration
             }
 
             //ファイルを復号化します
-            string encptFile = Path.Combine(tempDir, "qkandata.aes");
+            string encptFile = Path.Combine(tempDir, Const.AES_QKANDATA);
             if (!File.Exists(encptFile))
             {
                 MessageBox.Show("qkandata.aesが存在しません");
                 return;
             }
-            string outDecpt = Path.Combine(tempDir, "qkandata.zip");
+            string outDecpt = Path.Combine(tempDir, Const.ZIP_QKANDATA);
             AESEncryption.Decrypt(encptFile, outDecpt, key);
 
             //復号化したファイルを解凍します
@@ -548,8 +548,8 @@ namespace Qmigration
             picBox("OFF");
 
             //給管鳥接続ボタン
-            btnCon01.Text = "給管鳥へ接続";
-            lblCon01.Text = "切断中";
+            btnCon01.Text = Const.CON_START;
+            lblCon01.Text = Const.CON_STATUS_OUT;
             lblCon01.ForeColor = Color.Navy;
             txtDBSettingsInit();
 
@@ -734,7 +734,7 @@ namespace Qmigration
                 txtOutDir.Text = fbd.SelectedPath;
                 XmlSetting.SaveToXML_OutPutDir(fbd.SelectedPath);
 
-                if (btnCon01.Text.Equals("切断する")) setGrpStepActive(Const.GRP4, new[] { Const.GRP1 });
+                if (btnCon01.Text.Equals(Const.CON_CUT)) setGrpStepActive(Const.GRP4, new[] { Const.GRP1 });
                 else setGrpStepActive(Const.GRP2, new[] { Const.GRP3, Const.GRP4 });
 
                 dispLogList("「" + fbd.SelectedPath + "」を選択しました");
@@ -778,20 +778,20 @@ namespace Qmigration
                 //フラグ設定による接続状態
                 if (FBCon.IsActive())
                 {
-                    lblCon01.Text = "接続成功";
+                    lblCon01.Text = Const.CON_STATUS_ING;
                     lblCon01.ForeColor = Color.Green;
                     return true;
                 }
                 else
                 {
-                    lblCon01.Text = "接続失敗";
+                    lblCon01.Text = Const.CON_STATUS_FATAL;
                     MessageBox.Show("DBへの接続に失敗しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                lblCon01.Text = "接続失敗";
+                lblCon01.Text = Const.CON_STATUS_FATAL;
                 MessageBox.Show("DBへの接続に失敗しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 MyLogger.Info(ex.Message);
                 return false;
@@ -805,13 +805,13 @@ namespace Qmigration
         {
             string msg = string.Empty;
             //接続する         
-            if (btnCon01.Text.Equals("給管鳥へ接続"))
+            if (btnCon01.Text.Equals(Const.CON_START))
             {
                 //FBのConnection SettingブリッジクラスとDBConnectionFactoryFBクラスを介して、結果のConnectionBaseクラスを取得して接続する
                 if (fdbConnect01())
                 {
-                    btnCon01.Text = "切断する";
-                    lblCon01.Text = "接続成功";
+                    btnCon01.Text = Const.CON_CUT;
+                    lblCon01.Text = Const.CON_STATUS_ING;
                     lblCon01.ForeColor = Color.Green;
                     msg = "給管鳥への接続に成功しました。";
                     if (string.IsNullOrEmpty(txtOutDir.Text))
@@ -837,8 +837,8 @@ namespace Qmigration
                 if (FBCon != null && FBCon.IsActive())
                 {
                     FBCon.Close();
-                    btnCon01.Text = "給管鳥へ接続";
-                    lblCon01.Text = "切断中";
+                    btnCon01.Text = Const.CON_START;
+                    lblCon01.Text = Const.CON_STATUS_OUT;
                     lblCon01.ForeColor = Color.Navy;
                     msg = "給管鳥への接続を切断しました。";
                     setGrpStepActive(Const.GRP1, new[] { Const.GRP3, Const.GRP4 });
@@ -847,7 +847,7 @@ namespace Qmigration
                 }
                 else
                 {
-                    btnCon01.Text = "給管鳥へ接続";
+                    btnCon01.Text = Const.CON_START;
                     lblCon01.Text = string.Empty;
                     msg = "給管鳥への接続を切断しました。";
                     picBox("OFF");
@@ -1031,7 +1031,7 @@ namespace Qmigration
                 progressBar1.Update();
             }
 
-            CsvExport.ConvertDataTableToCsv(dtReport, dirPath, "REPORT", true, version);
+            CsvExport.ConvertDataTableToCsv(dtReport, dirPath, Const.CSV_REPORT, true, version);
 
             MyLogger.Info("[getDataToOutCsvMain END]");
             return true;

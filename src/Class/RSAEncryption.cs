@@ -14,7 +14,7 @@ namespace Qmigration.Class
             {
                 RSACryptoServiceProvider rsaCryptoServiceProvider = new RSACryptoServiceProvider();
 
-                string strPublicKeyXML = readFileText(Path.Combine(Directory.GetCurrentDirectory(), @"Setting\rsaPublicKey.txt"));
+                string strPublicKeyXML = readFileText(Path.Combine(Directory.GetCurrentDirectory(), Const.RSA_PUBLIC_KEY));
 
                 if (string.IsNullOrEmpty(strPublicKeyXML))
                 {
